@@ -16,7 +16,7 @@ using UnityEngine;
     public string SubtitleText8 = "";
     public string SubtitleText9 = "";
     public bool ShowSubtitle = false;
-    public int SubtitleCount = 1;
+    public int SubtitleCount = 0;
 
     public float SecSubtitle = 1;
     public float SubTimer = 0;
@@ -30,8 +30,8 @@ using UnityEngine;
             SubTimer -= Time.deltaTime;
         }
         // When the timer runs out, the next line starts and stays up for as many seconds as its
-        // number. With SubTimer at 0 at start, the first frame moves straight to line 2 for 2 s,
-        // then line 3 for 3 s.
+        // number. With SubtitleCount at 0 at start, the first frame moves to line 1 for 1 s,
+        // then line 2 for 2 s.
         if (!((SubTimer > 0)))
         {
             if (SubTimer <= 0)
