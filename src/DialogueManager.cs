@@ -22,25 +22,21 @@ using UnityEngine;
     public float SubTimer = 0;
     public virtual void Update ()
     {
-        var ShowSubtitleEqualsTrue= (ShowSubtitle== true);
         // The timer keeps counting down even while ShowSubtitle is false, so lines advance whether
         // or not they are shown.
-        if (!(SubTimer <= 0))
+        if (SubTimer > 0)
         {
             SubTimer -= Time.deltaTime;
         }
         // When the timer runs out, the next line starts and stays up for as many seconds as its
         // number. With SubtitleCount at 0 at start, the first frame moves to line 1 for 1 s,
         // then line 2 for 2 s.
-        if (!((SubTimer > 0)))
+        if (SubTimer <= 0)
         {
-            if (SubTimer <= 0)
-            {
-                SubtitleCount++;
-                SubTimer = SubtitleCount;
-            }
+            SubtitleCount++;
+            SubTimer = SubtitleCount;
         }
-        if (ShowSubtitleEqualsTrue)
+        if (ShowSubtitle)
         {
             if ((SubtitleCount == 1))
             {
@@ -103,8 +99,7 @@ using UnityEngine;
 
     public virtual void OnGUI ()
     {
-        var ShowSubtitleEqualsTrue= (ShowSubtitle== true);
-        if (ShowSubtitleEqualsTrue)
+        if (ShowSubtitle)
         {
             GUI.Box(new Rect((float) 150, (float) 320, (float) 600, (float) 100), string.Empty + SubtitleText);
         }

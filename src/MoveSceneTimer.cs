@@ -9,12 +9,9 @@ using UnityEngine;
         // LoadLevel is called every frame once the timer reaches zero, until the new level
         // replaces this one.
         timer -= Time.deltaTime;
-        if (!((timer > 0)))
+        if (timer <= 0)
         {
-            if (timer <= 0)
-            {
-                Application.LoadLevel(LevelToLoad);
-            }
+            Application.LoadLevel(LevelToLoad);
         }
     }
 
