@@ -101,7 +101,7 @@ using UnityEngine;
     {
         if (ShowSubtitle)
         {
-            GUI.Box(new Rect((float) 150, (float) 320, (float) 600, (float) 100), string.Empty + SubtitleText);
+            GUI.Box(new Rect(150, 320, 600, 100), SubtitleText);
         }
     }
 }

@@ -18,6 +18,6 @@ using UnityEngine;
     public virtual void OnGUI ()
     {
         // "0" rounds the seconds left, so 9.6 shows as 10.
-        GUI.Box(new Rect((float) 10, (float) 10, (float) 50, (float) 20), string.Empty + timer.ToString("0"));
+        GUI.Box(new Rect(10, 10, 50, 20), timer.ToString("0"));
     }
 }

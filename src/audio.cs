@@ -4,7 +4,7 @@ using UnityEngine;
 {
     public virtual void  Start  () {
         // Needs an AudioSource on the same object.
-        var audio = ((AudioSource) GetComponent(typeof(AudioSource)));
+        var audio = (AudioSource) GetComponent(typeof(AudioSource));
         audio.Play();
         audio.Play(44100);
     }
